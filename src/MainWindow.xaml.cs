@@ -11,8 +11,11 @@ namespace chatSimplified
     {
         public MainWindow()
         {
-            // Creates chat1 and chat2 from the XAML. No DataContext or message source is set here.
+            // Creates chat1 and chat2 from the XAML; each binds to its own list of the view model below.
             InitializeComponent();
+            DataContext = new MainViewModel();
+            chat1.MessageConverter = new MessageConverter();
+            chat2.MessageConverter = new MessageConverter();
         }
     }
 }
